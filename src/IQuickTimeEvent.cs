@@ -39,6 +39,19 @@ public class IQuickTimeEvent : global::Il2CppInterop.Runtime.InteropTypes.Il2Cpp
 		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
+	[global::Il2CppInterop.Common.Attributes.CallerCount(0)]
+	public virtual unsafe void SetProgress(float progress)
+	{
+		global::System.IntPtr intPtr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		global::System.IntPtr intPtr2;
+		// One argument slot: the float is passed by the address of its value.
+		global::System.IntPtr* ptr = stackalloc global::System.IntPtr[1];
+		*ptr = (global::System.IntPtr)(&progress);
+		global::System.IntPtr exc = default(global::System.IntPtr);
+		intPtr2 = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), global::ST.UI.Timeline.IQuickTimeEvent.NativeMethodInfoPtr_SetProgress_Public_Abstract_Virtual_New_Void_Single_0), global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
+	}
+
 	static IQuickTimeEvent()
 	{
 		// The class pointer must be stored first, because the method lookups below resolve their

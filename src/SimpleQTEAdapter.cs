@@ -288,6 +288,17 @@ public class SimpleQTEAdapter : MonoBehaviour
 		Il2CppException.RaiseExceptionIfNecessary(zero);
 	}
 
+	[CallerCount(0)]
+	public virtual unsafe void ST_UI_Timeline_IQuickTimeEvent_SetProgress(float progress)
+	{
+		IntPtr zero = IntPtr.Zero;
+		// One argument slot: the float is passed by the address of its value.
+		void** ptr = stackalloc void*[1];
+		*(IntPtr*)ptr = (IntPtr)(&progress);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_SetProgress_Private_Virtual_Final_New_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
+		Il2CppException.RaiseExceptionIfNecessary(zero);
+	}
+
 	/// <summary>
 	/// Calls the native getter on every read rather than reading the inputAction field, so the
 	/// result may differ from that field.

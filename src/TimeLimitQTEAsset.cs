@@ -24,6 +24,20 @@ public class TimeLimitQTEAsset : PlayableAsset
         }
     }
 
+    [CallerCount(0)]
+    public virtual unsafe Playable CreatePlayable(PlayableGraph graph, GameObject owner)
+    {
+        // The graph struct is passed by the address of its value, the owner by its object pointer.
+        IntPtr* intPtr = stackalloc IntPtr[2];
+        intPtr[0] = (IntPtr)(&graph);
+        intPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(owner);
+        IntPtr value = default(IntPtr);
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CreatePlayable_Public_Virtual_Playable_PlayableGraph_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref value);
+        Il2CppException.RaiseExceptionIfNecessary(value);
+        // The runtime returns the Playable boxed; its value is copied out of the box.
+        return *(Playable*)IL2CPP.il2cpp_object_unbox(result);
+    }
+
     private static readonly nint NativeMethodInfoPtr__ctor_Public_Void_0;
     static TimeLimitQTEAsset()
     {

@@ -36,6 +36,61 @@ public class TimeLimitQTEBehaviour : PlayableBehaviour
         }
     }
 
+    [CallerCount(0)]
+    public virtual unsafe void OnGraphStart(Playable playable)
+    {
+        // The Playable struct is passed by the address of its value.
+        IntPtr* intPtr = stackalloc IntPtr[1];
+        intPtr[0] = (IntPtr)(&playable);
+        IntPtr value = default(IntPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnGraphStart_Public_Virtual_Void_Playable_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref value);
+        Il2CppException.RaiseExceptionIfNecessary(value);
+    }
+
+    [CallerCount(0)]
+    public virtual unsafe void OnGraphStop(Playable playable)
+    {
+        IntPtr* intPtr = stackalloc IntPtr[1];
+        intPtr[0] = (IntPtr)(&playable);
+        IntPtr value = default(IntPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnGraphStop_Public_Virtual_Void_Playable_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref value);
+        Il2CppException.RaiseExceptionIfNecessary(value);
+    }
+
+    [CallerCount(0)]
+    public virtual unsafe void OnBehaviourPlay(Playable playable, FrameData info)
+    {
+        // Both structs are passed by the address of their values.
+        IntPtr* intPtr = stackalloc IntPtr[2];
+        intPtr[0] = (IntPtr)(&playable);
+        intPtr[1] = (IntPtr)(&info);
+        IntPtr value = default(IntPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnBehaviourPlay_Public_Virtual_Void_Playable_FrameData_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref value);
+        Il2CppException.RaiseExceptionIfNecessary(value);
+    }
+
+    [CallerCount(0)]
+    public virtual unsafe void OnBehaviourPause(Playable playable, FrameData info)
+    {
+        IntPtr* intPtr = stackalloc IntPtr[2];
+        intPtr[0] = (IntPtr)(&playable);
+        intPtr[1] = (IntPtr)(&info);
+        IntPtr value = default(IntPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_OnBehaviourPause_Public_Virtual_Void_Playable_FrameData_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref value);
+        Il2CppException.RaiseExceptionIfNecessary(value);
+    }
+
+    [CallerCount(0)]
+    public virtual unsafe void PrepareFrame(Playable playable, FrameData info)
+    {
+        IntPtr* intPtr = stackalloc IntPtr[2];
+        intPtr[0] = (IntPtr)(&playable);
+        intPtr[1] = (IntPtr)(&info);
+        IntPtr value = default(IntPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_PrepareFrame_Public_Virtual_Void_Playable_FrameData_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref value);
+        Il2CppException.RaiseExceptionIfNecessary(value);
+    }
+
     private static readonly nint NativeMethodInfoPtr__ctor_Public_Void_0;
     static TimeLimitQTEBehaviour()
     {
