@@ -134,8 +134,9 @@ public static unsafe class NativeRuntime
 
     public static IntPtr il2cpp_value_box(IntPtr klass, IntPtr data)
     {
-        var obj = Allocate(Get<Class>(klass));
-        NativeMemory.Copy((void*)data, (void*)il2cpp_object_unbox(obj), (nuint)Get<Class>(klass).Size);
+        var valueClass = Get<Class>(klass);
+        var obj = Allocate(valueClass);
+        NativeMemory.Copy((void*)data, (void*)il2cpp_object_unbox(obj), (nuint)valueClass.Size);
         return obj;
     }
 
