@@ -313,7 +313,6 @@ public class SimpleQTEAdapter : MonoBehaviour
 			void** ptr = null;
 			IntPtr result = IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_get_InputAction_Private_get_InputAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
 			Il2CppException.RaiseExceptionIfNecessary(zero);
-			IntPtr value = result;
 			InputAction result2;
 			// A zero return from the native getter maps to null; otherwise a new wrapper is built
 			// on each call.
@@ -323,7 +322,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 			}
 			else
 			{
-				result2 = new InputAction(value);
+				result2 = new InputAction(result);
 			}
 			return result2;
 		}
