@@ -32,7 +32,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 			// The field's byte offset, looked up once in the static constructor, is added to this
 			// object's native address to reach the slot.
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_progressor);
-			IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			Progressor result;
 			// A zero slot maps to null; otherwise each read builds a new wrapper, so two reads of
 			// the same field give distinct managed objects for one native object.
@@ -60,7 +60,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_uIView);
-			IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			UIView result;
 			if (intPtr2 == IntPtr.Zero)
 			{
@@ -84,7 +84,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_uIButton);
-			IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			UIButton result;
 			if (intPtr2 == IntPtr.Zero)
 			{
@@ -108,7 +108,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_onButtonPushed);
-			IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			UnityEvent result;
 			if (intPtr2 == IntPtr.Zero)
 			{
@@ -132,7 +132,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_inputActionAsset);
-			IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			InputActionAsset result;
 			if (intPtr2 == IntPtr.Zero)
 			{
@@ -156,14 +156,14 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_active);
-			return *(bool*)((void*)intPtr);
+			return *(bool*)intPtr;
 		}
 		set
 		{
 			// A bool is not a reference, so it is written straight into the slot with no write
 			// barrier.
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			*(bool*)((void*)(intPtr + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_active))) = value;
+			*(bool*)(intPtr + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_active)) = value;
 		}
 	}
 
@@ -172,7 +172,7 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_inputAction);
-			IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			InputAction result;
 			if (intPtr2 == IntPtr.Zero)
 			{
@@ -196,12 +196,12 @@ public class SimpleQTEAdapter : MonoBehaviour
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_isUsed);
-			return *(bool*)((void*)intPtr);
+			return *(bool*)intPtr;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			*(bool*)((void*)(intPtr + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_isUsed))) = value;
+			*(bool*)(intPtr + (int)IL2CPP.il2cpp_field_get_offset(SimpleQTEAdapter.NativeFieldInfoPtr_isUsed)) = value;
 		}
 	}
 

@@ -43,7 +43,7 @@ public class TimeLimitQTEAsset : PlayableAsset
     {
         // The class pointer must be resolved and initialised before the field and method lookups
         // below, which all pass it in.
-        Il2CppClassPointerStore<TimeLimitQTEAsset>.NativeClassPtr = (IntPtr)IL2CPP.GetIl2CppClass("ST.UI.Timeline.dll", "ST.UI.Timeline", "TimeLimitQTEAsset");
+        Il2CppClassPointerStore<TimeLimitQTEAsset>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.UI.Timeline.dll", "ST.UI.Timeline", "TimeLimitQTEAsset");
         IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<TimeLimitQTEAsset>.NativeClassPtr);
         NativeFieldInfoPtr_QTEGameObject = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<TimeLimitQTEAsset>.NativeClassPtr, "QTEGameObject");
         NativeMethodInfoPtr_CreatePlayable_Public_Virtual_Playable_PlayableGraph_GameObject_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeLimitQTEAsset>.NativeClassPtr, 100663307);

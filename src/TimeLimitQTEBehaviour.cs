@@ -21,7 +21,7 @@ public class TimeLimitQTEBehaviour : PlayableBehaviour
             // The field holds a reference, so the slot at this offset contains a pointer to the
             // event object.
             var value = (IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_quickTimeEvent));
-            IntPtr intPtr = *(IntPtr*)(void*)value;
+            IntPtr intPtr = *(IntPtr*)value;
             // A zero pointer becomes null, so callers never get a wrapper around address zero.
             return (intPtr == IntPtr.Zero) ? null : new IQuickTimeEvent(intPtr);
         }
@@ -32,7 +32,7 @@ public class TimeLimitQTEBehaviour : PlayableBehaviour
             var intPtr2 = (IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_quickTimeEvent));
             // The store goes through the GC write barrier rather than a raw pointer write, so the
             // collector registers the new reference held by this object.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(base.Pointer, intPtr2, (IntPtr)intPtr);
+            IL2CPP.il2cpp_gc_wbarrier_set_field(base.Pointer, intPtr2, intPtr);
         }
     }
 
@@ -96,7 +96,7 @@ public class TimeLimitQTEBehaviour : PlayableBehaviour
     {
         // Class resolution and init must come first, because every lookup below needs this
         // pointer.
-        Il2CppClassPointerStore<TimeLimitQTEBehaviour>.NativeClassPtr = (IntPtr)IL2CPP.GetIl2CppClass("ST.UI.Timeline.dll", "ST.UI.Timeline", "TimeLimitQTEBehaviour");
+        Il2CppClassPointerStore<TimeLimitQTEBehaviour>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.UI.Timeline.dll", "ST.UI.Timeline", "TimeLimitQTEBehaviour");
         IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<TimeLimitQTEBehaviour>.NativeClassPtr);
         // The field is found by name, so the native field must keep the name quickTimeEvent.
         NativeFieldInfoPtr_quickTimeEvent = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<TimeLimitQTEBehaviour>.NativeClassPtr, "quickTimeEvent");
