@@ -237,66 +237,66 @@ public class SimpleQTEAdapter : MonoBehaviour
 	[CachedScanResults(RefRangeStart = 19025, RefRangeEnd = 19315, XrefRangeStart = 19025, XrefRangeEnd = 19315, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe SimpleQTEAdapter() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SimpleQTEAdapter>.NativeClassPtr))
 	{
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = IntPtr.Zero;
 		void** ptr = null;
-		// A native exception is not thrown here; it is written into zero and rethrown as a managed
+		// A native exception is not thrown here; it is written into exc and rethrown as a managed
 		// exception by the next line.
-		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 907007, XrefRangeEnd = 907011, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe void Awake()
 	{
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = IntPtr.Zero;
 		void** ptr = null;
-		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 907011, XrefRangeEnd = 907021, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public virtual unsafe void ST_UI_Timeline_IQuickTimeEvent_Activate()
 	{
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = IntPtr.Zero;
 		void** ptr = null;
-		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_Activate_Private_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_Activate_Private_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 907021, XrefRangeEnd = 907031, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public virtual unsafe void ST_UI_Timeline_IQuickTimeEvent_Inactivate()
 	{
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = IntPtr.Zero;
 		void** ptr = null;
-		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_Inactivate_Private_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_Inactivate_Private_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 907031, XrefRangeEnd = 907033, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe void Input(InputAction.CallbackContext cx)
 	{
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = IntPtr.Zero;
 		// One argument slot: the callback context is a struct, so the native method gets a pointer
 		// to its unboxed data, not to the boxed object.
 		void** ptr = stackalloc void*[1];
 		*(IntPtr*)ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cx));
-		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_Input_Private_Void_CallbackContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_Input_Private_Void_CallbackContext_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	public virtual unsafe void ST_UI_Timeline_IQuickTimeEvent_SetProgress(float progress)
 	{
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = IntPtr.Zero;
 		// One argument slot: the float is passed by the address of its value.
 		void** ptr = stackalloc void*[1];
 		*(IntPtr*)ptr = (IntPtr)(&progress);
-		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_SetProgress_Private_Virtual_Final_New_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_ST_UI_Timeline_IQuickTimeEvent_SetProgress_Private_Virtual_Final_New_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	/// <summary>
@@ -309,10 +309,10 @@ public class SimpleQTEAdapter : MonoBehaviour
 		[CachedScanResults(RefRangeStart = 907005, RefRangeEnd = 907007, XrefRangeStart = 907001, XrefRangeEnd = 907005, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		get
 		{
-			IntPtr zero = IntPtr.Zero;
+			IntPtr exc = IntPtr.Zero;
 			void** ptr = null;
-			IntPtr result = IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_get_InputAction_Private_get_InputAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-			Il2CppException.RaiseExceptionIfNecessary(zero);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(SimpleQTEAdapter.NativeMethodInfoPtr_get_InputAction_Private_get_InputAction_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			InputAction result2;
 			// A zero return from the native getter maps to null; otherwise a new wrapper is built
 			// on each call.
